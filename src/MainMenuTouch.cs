@@ -29,6 +29,10 @@ public class MainMenuTouch : UnityEngine.MonoBehaviour
 			UnityEngine.Advertisements.Advertisement.Initialize("YOUR_UNITY_ADS_GAME_ID");
 			ChartboostSDK.Chartboost.showInterstitial(ChartboostSDK.CBLocation.MainMenu);
 			PlayGamesPlatform.Activate();
+			if (UnityEngine.PlayerPrefs.GetInt("socialSignIn") == 0)
+			{
+				UnityEngine.Social.localUser.Authenticate(new System.Action<bool>(this.OnAutoFirstTime));
+			}
 		}
 	}
 
