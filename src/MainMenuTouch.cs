@@ -61,8 +61,8 @@ public class MainMenuTouch : UnityEngine.MonoBehaviour
 	{
 		// Layout is authored for a 1280x800 virtual screen. On a 1920x1200 display both factors
 		// are 1.5, so every Rect below is scaled by the GUI matrix.
-		scale.x = (float)UnityEngine.Screen.width / originalWidth;
-		scale.y = (float)UnityEngine.Screen.height / originalHeight;
+		scale.x = UnityEngine.Screen.width / originalWidth;
+		scale.y = UnityEngine.Screen.height / originalHeight;
 		scale.z = 1;
 		UnityEngine.Matrix4x4 svMat = UnityEngine.GUI.matrix;
 		UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.TRS(UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, scale);
@@ -70,7 +70,7 @@ public class MainMenuTouch : UnityEngine.MonoBehaviour
 		{
 			// Right edge sits 20 units left of the 640 center line; the rate button starts 20
 			// units right of it at 660.
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect((((float)(640 - startGameBtn.width)) - 20), 635, startGameBtn.width, startGameBtn.height), startGameBtn, gui))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(640 - startGameBtn.width - 20, 635, startGameBtn.width, startGameBtn.height), startGameBtn, gui))
 			{
 				// Deactivating this object stops its OnGUI, hiding the menu while the level
 				// buttons show.
