@@ -31,7 +31,7 @@ public class MainMenuTouch : UnityEngine.MonoBehaviour
 			PlayGamesPlatform.Activate();
 			if (UnityEngine.PlayerPrefs.GetInt("socialSignIn") == 0)
 			{
-				UnityEngine.Social.localUser.Authenticate(new System.Action<bool>(this.OnAutoFirstTime));
+				UnityEngine.Social.localUser.Authenticate(OnAutoFirstTime);
 			}
 		}
 	}
@@ -48,7 +48,7 @@ public class MainMenuTouch : UnityEngine.MonoBehaviour
 		// it is not retried.
 		if (UnityEngine.PlayerPrefs.GetInt("socialSignIn") == 0)
 		{
-			UnityEngine.Social.localUser.Authenticate(new System.Action<bool>(this.OnAutoFirstTime));
+			UnityEngine.Social.localUser.Authenticate(OnAutoFirstTime);
 		}
 	}
 
@@ -85,7 +85,7 @@ public class MainMenuTouch : UnityEngine.MonoBehaviour
 			{
 				if (!GameVars.isLoggedIn)
 				{
-					UnityEngine.Social.localUser.Authenticate(new System.Action<bool>(this.OnAuthCB));
+					UnityEngine.Social.localUser.Authenticate(OnAuthCB);
 				}
 				else
 				{
